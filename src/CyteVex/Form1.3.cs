@@ -152,7 +152,7 @@ namespace CyteVex
         /// removed. The replacements are done character by character, so order matters only for the
         /// two-character "--".
         /// </summary>
-        public string SmsMetinDuzelt(string Mesaj)
+        public static string SmsMetinDuzelt(string Mesaj)
         {
             Mesaj = Mesaj.Replace("Ç", "C");
             Mesaj = Mesaj.Replace("ç", "c");
@@ -486,6 +486,101 @@ namespace CyteVex
                         SetComboItem(div1.Id, div1.Children[i + 1].GetAttribute("value"));
                         break;
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// On the newer layout the list comes without a page load. The grid is waited for here,
+        /// and the page is then handed to step 3 as a load would hand it.
+        /// </summary>
+        void timer4_Tick(object sender, EventArgs e)
+        {
+            Timer4DenemeSayisi++;
+            HtmlElement DGListe = webBrowser1.Document.GetElementById("dgListe");
+            if ((DGListe != null && webBrowser1.Document.Body.OuterHtml.IndexOf("Lütfen Bekleyiniz") < 0) || Timer4DenemeSayisi >= 10)
+            {
+                timer4.Enabled = false;
+                webBrowser1_DocumentCompleted(webBrowser1, null);
+            }
+        }
+
+        /// <summary>
+        /// Runs after the "Nüfus Bilgileri" tab of step 5900 has loaded: keeps the student's birth
+        /// date and opens the father's page, whose load runs step 6.
+        /// </summary>
+        void timer7_Tick(object sender, EventArgs e)
+        {
+            timer7.Enabled = false;
+            dtOgrenciler.Rows[AktifOgrenciIndex]["OgrenciDogumTarihi"] = SayfaDegeri("txtDogumTarihi");
+            AdimNo = 6;
+            SayfaAc("Baba Bilgileri");
+        }
+
+        /// <summary>
+        /// Keeps the six fields of the parent that steps 6 and 7 opened (1 father, 2 mother), then
+        /// opens the mother's page, the next student, or ends the run and uploads the list.
+        /// </summary>
+        void timer6_Tick(object sender, EventArgs e)
+        {
+            timer6.Enabled = false;
+            string Ebeveyn = timer5AktarimNo == 1 ? "Baba" : "Anne";
+            DataRow dOgrenci = dtOgrenciler.Rows[AktifOgrenciIndex];
+            dOgrenci[Ebeveyn + "Adi"] = SayfaDegeri("txtAdi");
+            dOgrenci[Ebeveyn + "Soyadi"] = SayfaDegeri("txtSoyadi");
+            dOgrenci[Ebeveyn + "Telefonu"] = SayfaDegeri("txtCepTelefonu");
+            dOgrenci[Ebeveyn + "TCKimlikNo"] = SayfaDegeri("txtKisiTCKimlikNo");
+            dOgrenci[Ebeveyn + "DogumYeri"] = SayfaDegeri("txtDogumYeri");
+            dOgrenci[Ebeveyn + "DogumTarihi"] = SayfaDegeri("txtDogumTarihi");
+            if (timer5AktarimNo == 1)
+            {
+                AdimNo = 7;
+                SayfaAc("Anne Bilgileri");
+            }
+            else if (AktifOgrenciIndex + 1 < dtOgrenciler.Rows.Count)
+            {
+                // The next student is opened from the search page: by FormSec (step 5889) when
+                // the classes were listed, by school number (step 8998) when numbers were typed.
+                AktifOgrenciIndex++;
+                if (txtOgrenciNo.Text.Trim() == "")
+                    AdimNo = 5889;
+                else
+                    AdimNo = 8998;
+                SayfaAc("Öğrenci Arama");
+            }
+            else
+            {
+                label3.Text = "AKTARIM BAŞARIYLA TAMAMLANDI.";
+                MessageBox.Show("Aktarım başarıyla tamamlandı.");
+                AdimNo = -1;
+                button3.Enabled = true;
+                button1.Enabled = true;
+                AlrelixAktar = true;
+                AlrelixRehberAktar();
+            }
+        }
+
+        /// <summary>
+        /// The value of the page field with this id, or "" when the page has no such field.
+        /// </summary>
+        private string SayfaDegeri(string id)
+        {
+            HtmlElement el = webBrowser1.Document.GetElementById(id);
+            if (el == null) return "";
+            return el.GetAttribute("value");
+        }
+
+        /// <summary>
+        /// Clicks the first link (an A with href or a TD with onclick) whose markup holds the text.
+        /// </summary>
+        private void SayfaAc(string TiklanacakYer)
+        {
+            foreach (HtmlElement h1 in webBrowser1.Document.All)
+            {
+                if (((h1.TagName.ToUpper() == "A" && h1.GetAttribute("href") != "") || (h1.TagName.ToUpper() == "TD" && h1.GetAttribute("onclick") != "")) && h1.OuterHtml.IndexOf(TiklanacakYer) >= 0)
+                {
+                    h1.InvokeMember("click");
+                    break;
                 }
             }
         }

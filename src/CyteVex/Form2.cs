@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CyteVex
+{
+    public class Form2 : Form
+    {
+    }
+}
