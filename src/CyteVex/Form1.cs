@@ -1504,11 +1504,9 @@ namespace CyteVex
                                             break;
                                         }
                                     }
-                                    // This fills the section list from the class combo ids, not
-                                    // the section ones. Step 3 looks for cmbSube instead.
-                                    HtmlElement DDLSube2 = webBrowser1.Document.GetElementById("cmbSinifi");
+                                    HtmlElement DDLSube2 = webBrowser1.Document.GetElementById("cmbSube");
                                     if (DDLSube2 == null)
-                                        DDLSube2 = webBrowser1.Document.GetElementById("cmbSinif");
+                                        DDLSube2 = webBrowser1.Document.GetElementById("cmbSubeler");
                                     DDLSube = DDLSube2;
                                 }
                                 if (DDLSube != null)
@@ -1682,8 +1680,7 @@ namespace CyteVex
                                         else
                                         {
                                             // Primary classes also add the upper-cased character
-                                            // right after "-". This needs i >= 0, which the
-                                            // else-if branch below does not check.
+                                            // right after "-".
                                             SinifiStr = SinifiStr.Substring(0, i2).Trim() + SinifiStr.Substring(i + 1, 1).ToUpper() + SinifiStr.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                         }
                                     }
@@ -1695,7 +1692,7 @@ namespace CyteVex
                                         }
                                         else
                                         {
-                                            SinifiStr = SinifiStr.Substring(0, i2).Trim() + SinifiStr.Substring(i + 1, 1).ToUpper() + SinifiStr.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                            SinifiStr = SinifiStr.Substring(0, i2).Trim() + SinifiStr.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                         }
                                     }
                                     else if (anaOkulOlabilirmi >= 0 && ii2 >= 0)

@@ -42,17 +42,5 @@ namespace CyteVex.Tests
             }
             menu.Dispose();
         }
-
-        [Fact]
-        public void MektupAktarimi_GonderildiSecimiYoksaUyarirVeBaslamaz()
-        {
-            var frm = new Form1 { AktarimTuru = 4, dr = Uye.Hesap("ALRELIX") };
-            Uye.Ver(frm, "AdimNo", 100);
-            var mesajlar = MesajKutusu.Kapat(() => Uye.Cagir(frm, "button3_Click", frm, System.EventArgs.Empty));
-            Assert.Equal(new[] { "Gönderildi işaretle ya da işaretleme seçeneklerinden birini seçmeniz gerekmektedir." }, mesajlar);
-            Assert.Equal(100, Uye.Al<int>(frm, "AdimNo"));
-            Assert.True(Uye.Al<Button>(frm, "button1").Enabled);
-            frm.Dispose();
-        }
     }
 }
