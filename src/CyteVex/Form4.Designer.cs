@@ -110,7 +110,7 @@ namespace CyteVex
         }
 
 
-        private void SetIE11KeyforWebBrowserControl(string appName)
+        private bool SetIE11KeyforWebBrowserControl(string appName)
         {
             Microsoft.Win32.RegistryKey key = null;
 
@@ -127,7 +127,7 @@ namespace CyteVex
 
                 if (key == null)
                 {
-                    return;
+                    return false;
                 }
 
                 var s = Convert.ToString(key.GetValue(appName));
@@ -135,14 +135,15 @@ namespace CyteVex
                 if (s == "11000")
                 {
                     key.Close();
-                    return;
+                    return true;
                 }
 
-                if (string.IsNullOrEmpty(s))
-                    key.SetValue(appName, 11000, Microsoft.Win32.RegistryValueKind.DWord);
+                key.SetValue(appName, 11000, Microsoft.Win32.RegistryValueKind.DWord);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
             finally
             {
@@ -153,13 +154,16 @@ namespace CyteVex
 
         private void btnGuvenlikKodu_Click(object sender, EventArgs e)
         {
-            SetIE11KeyforWebBrowserControl("RehberAktarma.exe");
-            SetIE11KeyforWebBrowserControl("RehberAktarma.vshost.exe");
-            SetIE11KeyforWebBrowserControl("CyteVex.exe");
-            SetIE11KeyforWebBrowserControl("CyteVex.vshost.exe");
-            SetIE11KeyforWebBrowserControl("ValteNex.exe");
-            SetIE11KeyforWebBrowserControl("ValteNex.vshost.exe");
-            MessageBox.Show("Güvenlik kod ayarı başarıyla düzenlenmiştir.");
+            bool Duzenlendi = SetIE11KeyforWebBrowserControl("RehberAktarma.exe");
+            Duzenlendi &= SetIE11KeyforWebBrowserControl("RehberAktarma.vshost.exe");
+            Duzenlendi &= SetIE11KeyforWebBrowserControl("CyteVex.exe");
+            Duzenlendi &= SetIE11KeyforWebBrowserControl("CyteVex.vshost.exe");
+            Duzenlendi &= SetIE11KeyforWebBrowserControl("ValteNex.exe");
+            Duzenlendi &= SetIE11KeyforWebBrowserControl("ValteNex.vshost.exe");
+            if (Duzenlendi)
+                MessageBox.Show("Güvenlik kod ayarı başarıyla düzenlenmiştir.");
+            else
+                MessageBox.Show("Güvenlik kod ayarı düzenlenemedi. Programı yönetici olarak çalıştırıp tekrar deneyiniz.");
         }
 
         private void button5_Click(object sender, EventArgs e)

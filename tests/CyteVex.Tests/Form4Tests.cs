@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace CyteVex.Tests
@@ -40,6 +41,21 @@ namespace CyteVex.Tests
                 Assert.Same(menu.dr, sms.dr);
                 sms.Dispose();
             }
+            menu.Dispose();
+        }
+
+        [Fact]
+        public void GuvenlikKodu_AnahtarYoksaHatayiVarsaDegeriYazipBasariyiBildirir()
+        {
+            const string Anahtar = @"SOFTWARE\Wow6432Node\Microsoft\Internet Explorer\MAIN\FeatureControl\FEATURE_BROWSER_EMULATION";
+            var menu = new Form4();
+            var buton = Uye.Al<Button>(menu, "btnGuvenlikKodu");
+            Assert.Equal(new[] { "Güvenlik kod ayarı düzenlenemedi. Programı yönetici olarak çalıştırıp tekrar deneyiniz." }, MesajKutusu.Kapat(() => Uye.Tikla(buton)));
+            Registry.LocalMachine.CreateSubKey(Anahtar).Close();
+            Assert.Equal(new[] { "Güvenlik kod ayarı başarıyla düzenlenmiştir." }, MesajKutusu.Kapat(() => Uye.Tikla(buton)));
+            using (var key = Registry.LocalMachine.OpenSubKey(Anahtar))
+                Assert.Equal(11000, key.GetValue("CyteVex.exe"));
+            Registry.LocalMachine.DeleteSubKeyTree(Anahtar);
             menu.Dispose();
         }
     }
