@@ -44,21 +44,28 @@ namespace CyteVex
                     // Swapping in an empty list makes the Count check above fail on any later
                     // call, so the upload below runs only once per batch.
                     lstWebBrowser = new List<System.Windows.Forms.WebBrowser>();
-                    string sonuc, sonuc2;
+                    string sonuc = "", sonuc2;
                     if (AktarveGonder)
                     {
                         label3.Text = "Toplam devamsızlıklar aktarılıyor ve gönderiliyor.";
                         // The SMS send request goes out only in send mode (button1); the plain
                         // transfer (button3) skips it.
-                        sonuc = HTTPPosterA2("https://www.sms-panel.example/apis/ogrencino20160421/send-sms.php", "username=" + txtAlrelixKullanici.Text + "&password=" + txtAlrelixSifre.Text + "&paketler=" + ToplamDevamsizlikPaketler1);
+                        sonuc = HTTPPosterA2("https://www.sms-panel.example/apis/ogrencino20160421/send-sms.php", "username=" + WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&password=" + WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&paketler=" + WebUtility.UrlEncode(ToplamDevamsizlikPaketler1));
                     }
                     else
                     {
                         label3.Text = "Toplam devamsızlıklar aktarılıyor.";
                     }
                     // The student record upload goes out in both modes, after the optional send.
-                    sonuc2 = HTTPPosterA("https://www.sms-panel.example/apis/2016-05-18/e-okuldan-ogrenci-kaydi-yukle-20160518.php", "kullanici=" + txtAlrelixKullanici.Text + "&sifre=" + txtAlrelixSifre.Text + "&ogrenciler=" + ToplamDevamsizlikPaketler2);
-                    if (AktarveGonder)
+                    sonuc2 = HTTPPosterA("https://www.sms-panel.example/apis/2016-05-18/e-okuldan-ogrenci-kaydi-yukle-20160518.php", "kullanici=" + WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&sifre=" + WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&ogrenciler=" + WebUtility.UrlEncode(ToplamDevamsizlikPaketler2));
+                    // The send must answer the gateway's OK, and the upload must not come back as
+                    // the helper's -01 error marker.
+                    if ((AktarveGonder && sonuc.IndexOf("OK") < 0) || sonuc2 == "-01")
+                    {
+                        label3.Text = "Toplam devamsızlık aktarımında hata oluştu.";
+                        System.Windows.Forms.MessageBox.Show("Toplam devamsızlık aktarımında hata oluştu. Lütfen sistem yetkilinizle görüşün.");
+                    }
+                    else if (AktarveGonder)
                     {
                         label3.Text = "Toplam devamsızlıklar başarıyla aktarıldı ve gönderildi.";
                         System.Windows.Forms.MessageBox.Show("Toplam devamsızlıklar başarıyla aktarıldı ve gönderildi.");
@@ -92,13 +99,13 @@ namespace CyteVex
                 if (response == null) return null;
                 System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding("utf-8"));
                 string aSonuc = sr.ReadToEnd();
+                response.Close();
                 return aSonuc;
             }
             catch
             {
-                // Callers tell success from failure by the text they get back, for example by
-                // searching for "TAMAM", so "-01" only matters to them as text that is not a
-                // success marker.
+                // Callers tell success from failure by the text they get back: a success marker
+                // such as "TAMAM", or this "-01".
                 return "-01";
             }
         }
@@ -121,6 +128,7 @@ namespace CyteVex
                 if (response == null) return null;
                 System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
                 string aSonuc = sr.ReadToEnd();
+                response.Close();
                 return aSonuc;
             }
             catch
@@ -200,7 +208,7 @@ namespace CyteVex
                     }
                 }
             }
-            else if (id == "ddlSube" || id == "cmbSubeler")
+            else if (id == "ddlSube" || id == "cmbSube" || id == "cmbSubeler")
             {
                 // Status and field filters are set before the list button is clicked, so the
                 // listing uses them.
@@ -353,7 +361,7 @@ namespace CyteVex
                 {
                     okulSinifSubeSecim = webBrowser1.Document.GetElementById("OGRMenu1_ddlOkulAltTurYeni");
                 }
-                if (OgrenciSinif.Children.Count > 1)
+                if (OgrenciSinif != null && OgrenciSinif.Children.Count > 1)
                 {
                     for (int i = 0; i < checkedListBox1.Items.Count; i++)
                     {
@@ -420,7 +428,7 @@ namespace CyteVex
                 // In a custom format string "/" stands for the culture's date separator, which can
                 // be ".". The Replace forces slashes, so the field always receives text such as
                 // 05/03/2024.
-                d1.SetAttribute("value", dtpDvmTarih.Value.ToString("dd/MM/yyyy").Replace(".", "/"));
+                if (d1 != null) d1.SetAttribute("value", dtpDvmTarih.Value.ToString("dd/MM/yyyy").Replace(".", "/"));
                 System.Windows.Forms.HtmlElement dSecim = webBrowser1.Document.GetElementById("Us_SinifSube1_ddlSinifSube");
                 if (dSecim == null) dSecim = webBrowser1.Document.GetElementById("ddlSinifiSube");
                 bool devamYap = false;
@@ -672,7 +680,7 @@ namespace CyteVex
                 // Nothing is posted when dtOgrenciler has no rows.
                 if (ogrenciler != "")
                 {
-                    string sonuc = HTTPPosterA("https://www.sms-panel.example/apis/e-okuldan-ogrenci-kaydi-yukle-2016.php", "kullanici=" + txtAlrelixKullanici.Text + "&sifre=" + txtAlrelixSifre.Text + "&ogrenciler=" + ogrenciler);
+                    string sonuc = HTTPPosterA("https://www.sms-panel.example/apis/e-okuldan-ogrenci-kaydi-yukle-2016.php", "kullanici=" + WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&sifre=" + WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&ogrenciler=" + WebUtility.UrlEncode(ogrenciler));
                     if (sonuc.IndexOf("TAMAM") >= 0)
                     {
                         System.Windows.Forms.MessageBox.Show("Rehber kayıtları başarıyla aktarılmıştır.");

@@ -588,6 +588,7 @@ namespace CyteVex
         void timer3_Tick(object sender, EventArgs e)
         {
             HtmlElement div1 = webBrowser1.Document.GetElementById("cmbSubeler");
+            if (div1 == null) div1 = webBrowser1.Document.GetElementById("cmbSube");
             if (div1 != null && div1.Children.Count > 1 && div1.OuterHtml.IndexOf("Lütfen Bekleyiniz") < 0)
             {
                 timer3.Enabled = false;

@@ -306,14 +306,13 @@ namespace CyteVex
                                     }
                                 }
                             }
-                            // This branch does not set Tikladi. So when it clicks, the following
-                            // cell search runs too and can click a second time in the same pass.
                             if (Tikladi == false)
                             {
                                 foreach (HtmlElement element in webBrowser1.Document.All)
                                 {
                                     if (element.TagName.ToUpper() == "A" && element.GetAttribute("href") != "" && element.OuterHtml.IndexOf(TiklanacakYer2) >= 0)
                                     {
+                                        Tikladi = true;
                                         element.InvokeMember("click");
                                         break;
                                     }
@@ -744,9 +743,9 @@ namespace CyteVex
                     }
                     else if (AdimNo == 3)
                     {
-                        // This also needs AktifSubeIndex >= 2. The cursors sit one past the list
-                        // index plus one, so the current item is Items[index - 2].
-                        if (AktifSinifIndex >= 2)
+                        // Both cursors must be at 2 or more: they sit one past the list index plus
+                        // one, so the current item is Items[index - 2].
+                        if (AktifSinifIndex >= 2 && AktifSubeIndex >= 2)
                             label3.Text = checkedListBox1.GetItemText(checkedListBox1.Items[AktifSinifIndex - 2])
                                 + " / " + checkedListBox2.GetItemText(checkedListBox2.Items[AktifSubeIndex - 2]);
                         HtmlElement DGListe = webBrowser1.Document.GetElementById("dgListe");
@@ -860,9 +859,9 @@ namespace CyteVex
                                 {
                                     OgrDurumu = OgrDurumu.Substring(anaOkulOlabilirmi - 2, 5).Trim() + OgrDurumu.Substring(ii2 - 2, 2).Trim();
                                 }
-                                // This indexes the check lists with the cursors without the >= 2
-                                // guard used above.
-                                label3.Text = checkedListBox1.GetItemText(checkedListBox1.Items[AktifSinifIndex - 2]) + " / " + checkedListBox2.GetItemText(checkedListBox2.Items[AktifSubeIndex - 2])
+                                // The check lists are indexed with the same >= 2 guard as above.
+                                if (AktifSinifIndex >= 2 && AktifSubeIndex >= 2)
+                                    label3.Text = checkedListBox1.GetItemText(checkedListBox1.Items[AktifSinifIndex - 2]) + " / " + checkedListBox2.GetItemText(checkedListBox2.Items[AktifSubeIndex - 2])
                                     + " - " + OgrCount.ToString() + ". " + element.Children[2].InnerText + " " + element.Children[3].InnerText + " - Genel Bilgiler Aktarılıyor...";
                                 DataRow dr = dtOgrenciler.NewRow();
                                 dr["SiraNo"] = SiraNo;
@@ -958,9 +957,7 @@ namespace CyteVex
                         {
                             AktifSubeIndex = 1;
                             BosSubeSayisi = 0;
-                            // This reads DDLSinif without a null check. Only DDLSube is checked on
-                            // this path.
-                            if (AktifSinifIndex <= DDLSinif.Children.Count - 1)
+                            if (DDLSinif != null && AktifSinifIndex <= DDLSinif.Children.Count - 1)
                             {
                                 for (int i = AktifSinifIndex - 1; i < checkedListBox1.Items.Count; i++)
                                 {
@@ -1437,6 +1434,7 @@ namespace CyteVex
                                         {
                                             if (element.TagName.ToUpper() == "A" && element.GetAttribute("href") != "" && element.OuterHtml.IndexOf(TiklanacakYer2) >= 0)
                                             {
+                                                Tikladi = true;
                                                 element.InvokeMember("click");
                                                 break;
                                             }
@@ -1971,7 +1969,7 @@ namespace CyteVex
                                     // Only the ALRELIX code posts. For ALRELIX2 sonuc stays "",
                                     // and the failure message is shown.
                                     if (dr["OzelKod"].ToString().Trim() == "ALRELIX")
-                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + txtAlrelixKullanici.Text + "&password=" + txtAlrelixSifre.Text + "&paketler=" + AlrelixPaketMesajlar);
+                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + System.Net.WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&password=" + System.Net.WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&paketler=" + System.Net.WebUtility.UrlEncode(AlrelixPaketMesajlar));
                                     if (sonuc.IndexOf("OK") >= 0)
                                     {
                                         MessageBox.Show("Devamsızlık mesajları başarıyla gönderilmiştir.");
@@ -2028,7 +2026,7 @@ namespace CyteVex
                                 {
                                     string sonuc = "";
                                     if (dr["OzelKod"].ToString().Trim() == "ALRELIX")
-                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + txtAlrelixKullanici.Text + "&password=" + txtAlrelixSifre.Text + "&paketler=" + mesajiniz);
+                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + System.Net.WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&password=" + System.Net.WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&paketler=" + System.Net.WebUtility.UrlEncode(mesajiniz));
                                     if (sonuc.IndexOf("OK") >= 0)
                                     {
                                         MessageBox.Show("Art arda devamsızlık mesajları başarıyla gönderilmiştir.");
@@ -2116,10 +2114,14 @@ namespace CyteVex
                                 {
                                     string sonuc = "";
                                     if (dr["OzelKod"].ToString().Trim() == "ALRELIX")
-                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + txtAlrelixKullanici.Text + "&password=" + txtAlrelixSifre.Text + "&paketler=" + AlrelixPaketMesajlar);
+                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + System.Net.WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&password=" + System.Net.WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&paketler=" + System.Net.WebUtility.UrlEncode(AlrelixPaketMesajlar));
                                     if (sonuc.IndexOf("OK") >= 0)
                                     {
                                         textBox1.Text += chklDersNotSinif.GetItemText(chklDersNotSinif.Items[AktifDersSinifIndex]) + " / " + DersAdi + ", " + Convert.ToString(GonderilenSayisi) + " öğrenci ders notu gönderildi. (" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + ")\r\n";
+                                    }
+                                    else
+                                    {
+                                        MessageBox.Show("Mesaj gönderiminde hata oluştu. Lütfen sistem yetkilinizle görüşün.");
                                     }
                                 }
                             }
@@ -2153,6 +2155,9 @@ namespace CyteVex
                                         break;
                                     }
                                 }
+                                // No later class was chosen, so the last checked class is done.
+                                if (AdimNo == 900001)
+                                    MessageBox.Show("Ders notları başarıyla gönderilmiştir.");
                             }
                             else
                             {
@@ -2211,8 +2216,9 @@ namespace CyteVex
                                     if (IlkCheck == "0" && rbtnGonderildiIsaretle.Checked)
                                     {
                                         // The checkbox id uses the zero-based data-row index. ij
-                                        // counts the header row too, so ij - 1 is that index.
-                                        HtmlElement GonderildiCheckbox = webBrowser1.Document.GetElementById("dgListe_chkGonderildi_" + Convert.ToString(ij - 1));
+                                        // counts the header row too and is 2 on the first data
+                                        // row, so ij - 2 is that index.
+                                        HtmlElement GonderildiCheckbox = webBrowser1.Document.GetElementById("dgListe_chkGonderildi_" + Convert.ToString(ij - 2));
                                         if (GonderildiCheckbox != null)
                                         {
                                             GonderildiCheckbox.Focus();
@@ -2224,7 +2230,14 @@ namespace CyteVex
                                 {
                                     string sonuc = "";
                                     if (dr["OzelKod"].ToString().Trim() == "ALRELIX")
-                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + txtAlrelixKullanici.Text + "&password=" + txtAlrelixSifre.Text + "&paketler=" + AlrelixPaketMesajlar);
+                                        sonuc = HTTPPosterA2("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + System.Net.WebUtility.UrlEncode(txtAlrelixKullanici.Text) + "&password=" + System.Net.WebUtility.UrlEncode(txtAlrelixSifre.Text) + "&paketler=" + System.Net.WebUtility.UrlEncode(AlrelixPaketMesajlar));
+                                    // Only ALRELIX posts. Without the gateway's OK the failure is
+                                    // shown and the letters are not counted as sent.
+                                    if (sonuc.IndexOf("OK") < 0)
+                                    {
+                                        MessageBox.Show("Mesaj gönderiminde hata oluştu. Lütfen sistem yetkilinizle görüşün.");
+                                        return;
+                                    }
                                     textBox1.Text += Convert.ToString(cmbUyariDilimi.SelectedIndex + 1) + ".UYARI - " + dtpDevamsizlikMektubu.Value.ToString("dd.MM.yyyy") + ", " + Convert.ToString(GonderilenSayisi) + " öğrenciye gönderildi. (" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + ")\r\n";
                                 }
                             }

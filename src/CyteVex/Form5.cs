@@ -62,7 +62,7 @@ namespace CyteVex
                     paketler += "\r\n";
                 paketler += OgrenciNo.Trim() + "||" + Form1.SmsMetinDuzelt(txtMesaj.Text);
             }
-            var sonuc = HTTPPosterA("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + txtVeraKullanici.Text + "&password=" + txtVeraSifre.Text + "&paketler=" + paketler);
+            var sonuc = HTTPPosterA("https://www.smsgateway.example/apis/ogrencino20160421/send-sms.php", "username=" + WebUtility.UrlEncode(txtVeraKullanici.Text) + "&password=" + WebUtility.UrlEncode(txtVeraSifre.Text) + "&paketler=" + WebUtility.UrlEncode(paketler));
             if (sonuc.IndexOf("OK") >= 0)
                 MessageBox.Show("Mesajlar başarıyla gönderilmiştir.");
             else

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,7 +12,7 @@ namespace CyteVex.Tests
         {
             var frm = new Form1 { AktarimTuru = 1, dr = Uye.Hesap(OzelKod) };
             Uye.Al<TextBox>(frm, "txtAlrelixKullanici").Text = "u";
-            Uye.Al<TextBox>(frm, "txtAlrelixSifre").Text = "s";
+            Uye.Al<TextBox>(frm, "txtAlrelixSifre").Text = "s&1+%";
             return frm;
         }
 
@@ -62,12 +63,12 @@ namespace CyteVex.Tests
                 Assert.Equal(new[] { "Rehber kayıtları başarıyla aktarılmıştır." }, mesajlar);
                 var govde = Assert.Single(gecit.Gelenler);
                 Assert.Equal("/apis/e-okuldan-ogrenci-kaydi-yukle-2016.php", govde.Yol);
-                Assert.Equal("kullanici=u&sifre=s&ogrenciler="
+                Assert.Equal(new[] { "kullanici=u", "sifre=s&1+%", "ogrenciler="
                     + "9A|1|Ali Kaya|Ayşe Kaya|5551|01.02.2010|5552||\r\n"
                     + "9A|2|Ali Kaya|Veli Kaya|5553|01.02.2010|||\r\n"
                     + "9B|3|Ali Kaya|Veli Kaya|5554|01.02.2010|||\r\n"
                     + "9B|4|Ali Kaya|Ayşe Kaya|5556|01.02.2010|||\r\n"
-                    + "10A|5|Ali Kaya|Veli Kaya||01.02.2010|||", govde.Govde);
+                    + "10A|5|Ali Kaya|Veli Kaya||01.02.2010|||" }, AgGecidi.Alanlar(govde.Govde));
                 Assert.Equal(5, Uye.Al<List<WebBrowser>>(frm, "lstWebBrowser").Count);
                 frm.Dispose();
             }
@@ -119,19 +120,39 @@ namespace CyteVex.Tests
                         Uye.Cagir(frm, "ToplamDevamsizlikCek");
                         Uye.Cagir(frm, "ToplamDevamsizlikCek");
                     });
-                    var yukleme = ("/apis/2016-05-18/e-okuldan-ogrenci-kaydi-yukle-20160518.php", "kullanici=u&sifre=s&ogrenciler=1|Ali Kaya|2|3.5");
+                    var yukleme = new[] { "/apis/2016-05-18/e-okuldan-ogrenci-kaydi-yukle-20160518.php", "kullanici=u", "sifre=s&1+%", "ogrenciler=1|Ali Kaya|2|3.5" };
+                    var gelenler = gecit.Gelenler.Select(g => new[] { g.Yol }.Concat(AgGecidi.Alanlar(g.Govde))).ToArray();
                     if (AktarveGonder)
                     {
-                        Assert.Equal(new[] { ("/apis/ogrencino20160421/send-sms.php", "username=u&password=s&paketler=1|Ali Kaya|Sayin Veli"), yukleme }, gecit.Gelenler);
+                        Assert.Equal(new[] { new[] { "/apis/ogrencino20160421/send-sms.php", "username=u", "password=s&1+%", "paketler=1|Ali Kaya|Sayin Veli" }, yukleme }, gelenler);
                         Assert.Equal(new[] { "Toplam devamsızlıklar başarıyla aktarıldı ve gönderildi." }, mesajlar);
                     }
                     else
                     {
-                        Assert.Equal(new[] { yukleme }, gecit.Gelenler);
+                        Assert.Equal(new[] { yukleme }, gelenler);
                         Assert.Equal(new[] { "Toplam devamsızlıklar başarıyla aktarıldı." }, mesajlar);
                     }
                     frm.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void ToplamDevamsizlik_GonderimVeyaYuklemeBasarisizsaHatayiBildirir()
+        {
+            var gecit = new AgGecidi { Cevap = "HATA" };
+            foreach (var AktarveGonder in new[] { true, false })
+            {
+                // First the gateway refuses the send; then it is gone, and the upload fails.
+                if (!AktarveGonder)
+                    gecit.Dispose();
+                var frm = Aktarim("ALRELIX");
+                Uye.Ver(frm, "AktarveGonder", AktarveGonder);
+                Uye.Ver(frm, "lstWebBrowser", new List<WebBrowser> { new WebBrowser() });
+                Uye.Cagir(frm, "ToplamDevamsizlikCek");
+                var mesajlar = MesajKutusu.Kapat(() => Uye.Cagir(frm, "ToplamDevamsizlikCek"));
+                Assert.Equal(new[] { "Toplam devamsızlık aktarımında hata oluştu. Lütfen sistem yetkilinizle görüşün." }, mesajlar);
+                frm.Dispose();
             }
         }
 

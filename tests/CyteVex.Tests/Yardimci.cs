@@ -103,6 +103,9 @@ namespace CyteVex.Tests
 
         public WebRequest Create(Uri uri) => WebRequest.Create("http://127.0.0.1:" + port + uri.PathAndQuery);
 
+        /// <summary>A form body's fields as the gateway reads them: "name=value", value decoded.</summary>
+        public static string[] Alanlar(string govde) => govde.Split('&').Select(WebUtility.UrlDecode).ToArray();
+
         void Dinle()
         {
             while (listener.IsListening)
