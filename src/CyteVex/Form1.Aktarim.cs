@@ -161,9 +161,9 @@ namespace CyteVex
                 }
                 // The page script runs only when ComboChangeYapsin is true. Both spellings of the
                 // attribute are checked because either may be present.
-                if (el.GetAttribute("onchange").ToString() != "" && ComboChangeYapsin == true)
+                if (el.GetAttribute("onchange") != "" && ComboChangeYapsin == true)
                     el.InvokeMember("onchange");
-                else if (el.GetAttribute("onChange").ToString() != "" && ComboChangeYapsin == true)
+                else if (el.GetAttribute("onChange") != "" && ComboChangeYapsin == true)
                     el.InvokeMember("onChange");
                 // If no class combo is filled after the school subtype changes, the class and
                 // branch lists are cleared and timer1 takes over to wait for the page.
@@ -310,17 +310,14 @@ namespace CyteVex
             // The value is -1 so that the first increment in ToplamDevamsizlikCek reaches 0.
             AktifBrowserIndex = -1;
             AlrelixPaketMesajlar = "";
-            string Ogretimyili, OkulSinifSube;
-            Ogretimyili = "OGRMenu1_ddlHizliOgretimYili";
+            string OkulSinifSube;
             OkulSinifSube = "OGRMenu1_ddlOkulAltTur";
             if (AktarimTuru == 2)
             {
-                Ogretimyili = "OKLMenu1_ddlHizliOgretimYili";
                 OkulSinifSube = "OKLMenu1_ddlOkulAltTur";
             }
             if (AktarimTuru == 3)
             {
-                Ogretimyili = "OKLMenu1_ddlHizliOgretimYili";
                 OkulSinifSube = "OKLMenu1_ddlOkulAltTur";
             }
             if (AktarimTuru == 1)
@@ -423,12 +420,12 @@ namespace CyteVex
                 AktifDvmSinifIndex = -1;
                 AktarilanSinifSayisi = 0;
                 AktarilanToplamOgrenciSayisi = 0;
-                System.Windows.Forms.HtmlElement d1 = webBrowser1.Document.GetElementById("Us_tarih1_txtTarihGiris");
-                if (d1 == null) d1 = webBrowser1.Document.GetElementById("txtTarih");
+                System.Windows.Forms.HtmlElement txtTarih = webBrowser1.Document.GetElementById("Us_tarih1_txtTarihGiris");
+                if (txtTarih == null) txtTarih = webBrowser1.Document.GetElementById("txtTarih");
                 // In a custom format string "/" stands for the culture's date separator, which can
                 // be ".". The Replace forces slashes, so the field always receives text such as
                 // 05/03/2024.
-                if (d1 != null) d1.SetAttribute("value", dtpDvmTarih.Value.ToString("dd/MM/yyyy").Replace(".", "/"));
+                if (txtTarih != null) txtTarih.SetAttribute("value", dtpDvmTarih.Value.ToString("dd/MM/yyyy").Replace(".", "/"));
                 System.Windows.Forms.HtmlElement dSecim = webBrowser1.Document.GetElementById("Us_SinifSube1_ddlSinifSube");
                 if (dSecim == null) dSecim = webBrowser1.Document.GetElementById("ddlSinifiSube");
                 bool devamYap = false;
@@ -452,19 +449,19 @@ namespace CyteVex
                 }
                 if (devamYap)
                 {
-                    System.Windows.Forms.HtmlElement d2 = webBrowser1.Document.GetElementsByTagName("head")[0];
-                    System.Windows.Forms.HtmlElement d3 = webBrowser1.Document.CreateElement("script");
-                    mshtml.IHTMLScriptElement element2 = (mshtml.IHTMLScriptElement)d3.DomElement;
+                    System.Windows.Forms.HtmlElement headElement = webBrowser1.Document.GetElementsByTagName("head")[0];
+                    System.Windows.Forms.HtmlElement scriptElement = webBrowser1.Document.CreateElement("script");
+                    mshtml.IHTMLScriptElement element2 = (mshtml.IHTMLScriptElement)scriptElement.DomElement;
                     // Adds DevListele, which sets pageMode to Listele and submits Form1. It is
                     // invoked only if the page has an input with an onclick handler and "Listele"
                     // in its markup.
                     element2.text = "function DevListele() { var frm; frm=document.getElementById('Form1'); frm.pageMode.value='Listele'; frm.submit(); return true; }";
-                    d2.AppendChild(d3);
+                    headElement.AppendChild(scriptElement);
                     foreach (System.Windows.Forms.HtmlElement el in webBrowser1.Document.All)
                     {
                         if (el.TagName.ToUpper() == "INPUT" && el.GetAttribute("onclick") != "" && el.OuterHtml.IndexOf("Listele") >= 0)
                         {
-                            object obj = webBrowser1.Document.InvokeScript("DevListele");
+                            webBrowser1.Document.InvokeScript("DevListele");
                             break;
                         }
                     }

@@ -30,7 +30,7 @@ namespace CyteVex
         private int KurumMebKodu = 0;
         private bool ComboChangeYapsin = false;
         private int AktifOgrenciIndex = 0;
-        private int timer5AktarimNo = 0;
+        private int EbeveynAktarimNo = 0;
         private int Timer4DenemeSayisi = 0;
         private bool AltTurYeniEkranSecti = false;
         private bool OkulAltTurSecildi = false;

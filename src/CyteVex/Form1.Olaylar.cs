@@ -191,14 +191,14 @@ namespace CyteVex
                     HtmlElement head = tmp.Document.GetElementsByTagName("head")[0];
                     // Injects a NumAlan that always returns an empty warning, so the page's own
                     // field check raises no message when the search value is set from code.
-                    HtmlElement sMdn = tmp.Document.CreateElement("script");
-                    mshtml.IHTMLScriptElement ss1 = (mshtml.IHTMLScriptElement)sMdn.DomElement;
-                    ss1.text = "function NumAlan(AlanDeger, AlanAdi, MaxDeger, MinDeger, BosKabul) { var UyariMesaji = ''; return UyariMesaji;}";
-                    head.AppendChild(sMdn);
+                    HtmlElement scriptEl = tmp.Document.CreateElement("script");
+                    mshtml.IHTMLScriptElement element = (mshtml.IHTMLScriptElement)scriptEl.DomElement;
+                    element.text = "function NumAlan(AlanDeger, AlanAdi, MaxDeger, MinDeger, BosKabul) { var UyariMesaji = ''; return UyariMesaji;}";
+                    head.AppendChild(scriptEl);
 
-                    HtmlElement uy = tmp.Document.GetElementById("OGRMenu1_txtTC");
-                    if (uy == null) uy = tmp.Document.GetElementById("OGRMenu1_txtTCYeni");
-                    if (uy != null) uy.SetAttribute("value", lstWb4[1]);
+                    HtmlElement txtTC = tmp.Document.GetElementById("OGRMenu1_txtTC");
+                    if (txtTC == null) txtTC = tmp.Document.GetElementById("OGRMenu1_txtTCYeni");
+                    if (txtTC != null) txtTC.SetAttribute("value", lstWb4[1]);
 
                     HtmlElement btnBul = tmp.Document.GetElementById("OGRMenu1_btnAra");
                     if (btnBul == null) btnBul = tmp.Document.GetElementById("OGRMenu1_btnOgrenciAra");
@@ -289,7 +289,7 @@ namespace CyteVex
                             // above zero.
                             if (DvmToplam > 0)
                             {
-                                string Eposta1 = "";
+                                string OkulAdiSmsYazisi = "";
                                 // The school name is taken from label1 between the last "/" and
                                 // the last "(", and is added only when chkOkulAdiEkle is checked;
                                 // if "(" comes before "/" the length is negative and Substring
@@ -298,21 +298,20 @@ namespace CyteVex
                                 int p2 = label1.Text.LastIndexOf("(");
                                 if (p1 >= 0 && p2 >= 0)
                                 {
-                                    if (chkOkulAdiEkle.Checked) Eposta1 = label1.Text.Substring(p1 + 1, p2 - p1 - 1).Trim();
+                                    if (chkOkulAdiEkle.Checked) OkulAdiSmsYazisi = label1.Text.Substring(p1 + 1, p2 - p1 - 1).Trim();
                                 }
                                 // Line format: identity number|full name|message, with the message
                                 // text passed through SmsMetinDuzelt.
-                                string d1 = lstWb4[1] + "|" + lstWb4[2] + " " + lstWb4[3] + "|" + SmsMetinDuzelt("Sayın Veli, " + lstWb4[2] + " " + lstWb4[3] + " isimli öğrencinizin özürsüz devamsızlığı " + Dvm2.ToString().Replace(".", ",") + " gündür, özürlü özürsüz toplam devamsızlığı ise " + DvmToplam.ToString().Replace(".", ",") + " gündür. " + Eposta1);
+                                string paket1 = lstWb4[1] + "|" + lstWb4[2] + " " + lstWb4[3] + "|" + SmsMetinDuzelt("Sayın Veli, " + lstWb4[2] + " " + lstWb4[3] + " isimli öğrencinizin özürsüz devamsızlığı " + Dvm2.ToString().Replace(".", ",") + " gündür, özürlü özürsüz toplam devamsızlığı ise " + DvmToplam.ToString().Replace(".", ",") + " gündür. " + OkulAdiSmsYazisi);
                                 if (ToplamDevamsizlikPaketler1 != "") ToplamDevamsizlikPaketler1 += "\r\n";
-                                ToplamDevamsizlikPaketler1 += d1;
+                                ToplamDevamsizlikPaketler1 += paket1;
 
-                                string d2 = "";
                                 // haber paketi 2 //////////////////////////////////////////////////////////////
-                                d2 = lstWb4[1] + "|" +
+                                string paket2 = lstWb4[1] + "|" +
                                 lstWb4[2] + " " + lstWb4[3] + "|" +
                                 Dvm2.ToString().Replace(",", ".") + "|" + DvmToplam.ToString().Replace(",", ".");
                                 if (ToplamDevamsizlikPaketler2 != "") ToplamDevamsizlikPaketler2 += "\r\n";
-                                ToplamDevamsizlikPaketler2 += d2;
+                                ToplamDevamsizlikPaketler2 += paket2;
                             }
                         }
                         else
@@ -320,10 +319,10 @@ namespace CyteVex
                             if (dr["OzelKod"].ToString().Trim() == "ALRELIX11" || dr["OzelKod"].ToString().Trim() == "LABIRENT" || dr["OzelKod"].ToString().Trim() == "VELISMSYOLLA" || dr["OzelKod"].ToString().Trim() == "VELISMSYOLLA2" || dr["OzelKod"].ToString().Trim() == "ASYA")
                             {
                                 // haber paketi 2 //////////////////////////////////////////////////////////////
-                                string d2 = dr["OzelKod"].ToString().Trim() + "|" + KurumMebKodu.ToString() + "|" +
+                                string paket2 = dr["OzelKod"].ToString().Trim() + "|" + KurumMebKodu.ToString() + "|" +
                                 lstWb4[1] + "|" +
                                 Devamsizlik1.Replace(",", ".") + "|" + Devamsizlik2.Replace(",", ".");
-                                string d3 = ws_ekys_s.EOkulDvmToplam(1, d2, "YOUR_SERVICE_KEY", "0");
+                                ws_ekys_s.EOkulDvmToplam(1, paket2, "YOUR_SERVICE_KEY", "0");
                             }
                         }
                         tmp.Dispose();
@@ -524,7 +523,7 @@ namespace CyteVex
         void timer6_Tick(object sender, EventArgs e)
         {
             timer6.Enabled = false;
-            string Ebeveyn = timer5AktarimNo == 1 ? "Baba" : "Anne";
+            string Ebeveyn = EbeveynAktarimNo == 1 ? "Baba" : "Anne";
             DataRow dOgrenci = dtOgrenciler.Rows[AktifOgrenciIndex];
             dOgrenci[Ebeveyn + "Adi"] = SayfaDegeri("txtAdi");
             dOgrenci[Ebeveyn + "Soyadi"] = SayfaDegeri("txtSoyadi");
@@ -532,7 +531,7 @@ namespace CyteVex
             dOgrenci[Ebeveyn + "TCKimlikNo"] = SayfaDegeri("txtKisiTCKimlikNo");
             dOgrenci[Ebeveyn + "DogumYeri"] = SayfaDegeri("txtDogumYeri");
             dOgrenci[Ebeveyn + "DogumTarihi"] = SayfaDegeri("txtDogumTarihi");
-            if (timer5AktarimNo == 1)
+            if (EbeveynAktarimNo == 1)
             {
                 AdimNo = 7;
                 SayfaAc("Anne Bilgileri");

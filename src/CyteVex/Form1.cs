@@ -24,13 +24,13 @@ namespace CyteVex
             // Any page containing "Error" counts as a failed connection, unless that word sits
             // within 15 characters after the first "throw new". That covers script text that
             // merely names an error type.
-            int HataStr = webBrowser1.DocumentText.IndexOf("Error");
-            if (HataStr >= 0)
+            int HataIndex = webBrowser1.DocumentText.IndexOf("Error");
+            if (HataIndex >= 0)
             {
                 int i = webBrowser1.DocumentText.IndexOf("throw new");
                 // When "throw new" is absent, i is -1, so the window is -1..14. In that case only
                 // an "Error" in the first 15 characters is ignored.
-                if (!(HataStr >= i && HataStr <= i + 15))
+                if (!(HataIndex >= i && HataIndex <= i + 15))
                 {
                     DialogResult result1 = MessageBox.Show("E-Okul bağlantısında bir sorun oluştu. Yenilemek istiyor musunuz?", "Hata", MessageBoxButtons.YesNo);
                     if (result1 == DialogResult.Yes)
@@ -51,7 +51,7 @@ namespace CyteVex
             // user picks.
             if (webBrowser1.DocumentText.IndexOf("Lütfen Tekrar Deneyiniz.") >= 0)
             {
-                DialogResult result1 = MessageBox.Show("E-Okul bilgilerini hatalı girdiniz. Sistem kapatılacaktır. Tekrar açıp deneyiniz.", "Hata", MessageBoxButtons.YesNo);
+                MessageBox.Show("E-Okul bilgilerini hatalı girdiniz. Sistem kapatılacaktır. Tekrar açıp deneyiniz.", "Hata", MessageBoxButtons.YesNo);
                 this.Close();
             }
             else
@@ -179,8 +179,7 @@ namespace CyteVex
                                 {
                                     if (element.OuterHtml.IndexOf("Öğrenci İşlemleri") >= 0 || element.OuterHtml.IndexOf("Çocuk İşlemleri") >= 0)
                                     {
-                                        HtmlElement el = element;
-                                        comboBox3.Items.Add(el.GetAttribute("title"));
+                                        comboBox3.Items.Add(element.GetAttribute("title"));
                                     }
                                 }
                             }
@@ -193,8 +192,7 @@ namespace CyteVex
                                 {
                                     if (element.OuterHtml.IndexOf("Kurum İşlemleri") >= 0)
                                     {
-                                        HtmlElement el = element;
-                                        comboBox3.Items.Add(el.GetAttribute("title"));
+                                        comboBox3.Items.Add(element.GetAttribute("title"));
                                     }
                                 }
                             }
@@ -207,8 +205,7 @@ namespace CyteVex
                                 // grade or letter pages.
                                 if (element.TagName.ToUpper() == "A" && element.GetAttribute("href") != "" && element.OuterHtml.IndexOf("Kurum İşlemleri") >= 0 && element.OuterHtml.IndexOf("Okul Öncesi") < 0)
                                 {
-                                    HtmlElement el = element;
-                                    comboBox3.Items.Add(el.GetAttribute("title"));
+                                    comboBox3.Items.Add(element.GetAttribute("title"));
                                 }
                             }
                         }
@@ -218,8 +215,7 @@ namespace CyteVex
                             {
                                 if (element.TagName.ToUpper() == "A" && element.GetAttribute("href") != "" && element.OuterHtml.IndexOf("Kurum İşlemleri") >= 0 && element.OuterHtml.IndexOf("Okul Öncesi") < 0)
                                 {
-                                    HtmlElement el = element;
-                                    comboBox3.Items.Add(el.GetAttribute("title"));
+                                    comboBox3.Items.Add(element.GetAttribute("title"));
                                 }
                             }
                         }
@@ -587,21 +583,21 @@ namespace CyteVex
                             for (int i = 0; i < DDLOgretimYili.Children.Count; i++)
                                 comboBox2.Items.Add(DDLOgretimYili.Children[i].InnerText);
                         }
-                        // SelectedProperty ends up as the index of the first option whose markup
+                        // SeciliIndex ends up as the index of the first option whose markup
                         // contains "selected". If none match it is the last option, and with no
                         // dropdown it stays -1, which leaves comboBox2 without a selection.
-                        int SelectedProperty = -1;
+                        int SeciliIndex = -1;
                         if (DDLOgretimYili != null)
                         {
                             foreach (HtmlElement NodeElement in DDLOgretimYili.Children)
                             {
-                                SelectedProperty++;
+                                SeciliIndex++;
                                 if (NodeElement.OuterHtml.IndexOf("selected") >= 0)
                                     break;
                             }
                         }
                         // Setting SelectedIndex to -1 is allowed and clears the selection.
-                        comboBox2.SelectedIndex = SelectedProperty;
+                        comboBox2.SelectedIndex = SeciliIndex;
 
                         HtmlElement DDLOkulAltTur = webBrowser1.Document.GetElementById(altTur);
                         if (DDLOkulAltTur == null)
@@ -776,12 +772,12 @@ namespace CyteVex
                                     OzelEk = "YDA";
                                 string Alan = "";
                                 //Dokunma Yapma !
-                                int openMe = OgrDurumu.IndexOf("(");
-                                int closeMe = OgrDurumu.IndexOf(")");
-                                int anasi = OgrDurumu.IndexOf("ALANI");
-                                if (openMe >= 0 && closeMe >= 0 && anasi >= 0)
+                                int parantezAcIndex = OgrDurumu.IndexOf("(");
+                                int parantezKapaIndex = OgrDurumu.IndexOf(")");
+                                int alaniIndex = OgrDurumu.IndexOf("ALANI");
+                                if (parantezAcIndex >= 0 && parantezKapaIndex >= 0 && alaniIndex >= 0)
                                 {
-                                    Alan = OgrDurumu.Substring(openMe + 1, closeMe - openMe - 1).Replace("ALANI", "").Trim();
+                                    Alan = OgrDurumu.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
                                 }
                                 int ii = OgrDurumu.IndexOf("-");
                                 int i2 = OgrDurumu.IndexOf(".");
@@ -821,18 +817,18 @@ namespace CyteVex
                                 // keeps class codes apart across sub-types.
                                 if (comboBox1.Items.Count > 1)
                                 {
-                                    string AnaOkul = comboBox1.Text;
-                                    int boslukSayisi = AnaOkul.IndexOf(" ");
+                                    string AltTurAdi = comboBox1.Text;
+                                    int boslukIndex = AltTurAdi.IndexOf(" ");
                                     // The second space is only searched for when a first one
                                     // exists. IndexOf would otherwise start from index 0.
-                                    int boslukSayisi2 = boslukSayisi >= 0 ? AnaOkul.IndexOf(" ", boslukSayisi + 1) : -1;
-                                    if (boslukSayisi2 >= 0)
-                                        OgrDurumu = AnaOkul.Substring(boslukSayisi2 + 1, 1) + OgrDurumu;
-                                    if (boslukSayisi >= 0)
-                                        OgrDurumu = AnaOkul.Substring(boslukSayisi + 1, 1) + OgrDurumu;
+                                    int boslukIndex2 = boslukIndex >= 0 ? AltTurAdi.IndexOf(" ", boslukIndex + 1) : -1;
+                                    if (boslukIndex2 >= 0)
+                                        OgrDurumu = AltTurAdi.Substring(boslukIndex2 + 1, 1) + OgrDurumu;
+                                    if (boslukIndex >= 0)
+                                        OgrDurumu = AltTurAdi.Substring(boslukIndex + 1, 1) + OgrDurumu;
                                     // This prefix is added last, so the word initials read in
                                     // order, first word first.
-                                    OgrDurumu = AnaOkul.Substring(0, 1) + OgrDurumu;
+                                    OgrDurumu = AltTurAdi.Substring(0, 1) + OgrDurumu;
                                 }
                                 int anasinifi = OgrDurumu.IndexOf("Anasınıfı");
                                 // Kindergarten classes become "AS_" plus the section. The i3 and
@@ -926,12 +922,12 @@ namespace CyteVex
                                     break;
                                 }
                             }
-                            HtmlElement DDLSinif2 = webBrowser1.Document.GetElementById("cmbSube");
-                            if (DDLSinif2 == null)
-                                DDLSinif2 = webBrowser1.Document.GetElementById("cmbSubeler");
-                            if (DDLSinif2 != null && DDLSinif2.OuterHtml.IndexOf("Lütfen Bekleyiniz") < 0)
+                            HtmlElement DDLSube2 = webBrowser1.Document.GetElementById("cmbSube");
+                            if (DDLSube2 == null)
+                                DDLSube2 = webBrowser1.Document.GetElementById("cmbSubeler");
+                            if (DDLSube2 != null && DDLSube2.OuterHtml.IndexOf("Lütfen Bekleyiniz") < 0)
                             {
-                                DDLSube = DDLSinif2;
+                                DDLSube = DDLSube2;
                             }
                         }
                         // Sections are taken first. The loop walks from the current list index and
@@ -1063,7 +1059,7 @@ namespace CyteVex
                             {
                                 if (NodeElement.OuterHtml.IndexOf("selected") >= 0)
                                 {
-                                    if (comboBox1.Text.ToString().Trim() == NodeElement.InnerText.Trim())
+                                    if (comboBox1.Text.Trim() == NodeElement.InnerText.Trim())
                                         OkulAltTurSecmisMi = true;
                                     break;
                                 }
@@ -1133,22 +1129,22 @@ namespace CyteVex
                         if (txtOgrenciNo.Text.Trim() != "")
                         {
                             string OgrenciNoEOkul = "";
-                            string RandevuNoEOkul = "";
+                            string TCKimlikNoEOkul = "";
                             string AdiEOkul = "";
                             string SoyadiEOkul = "";
                             string BilgilerDurumu = "";
-                            HtmlElement htmlIDgetirmeAl = webBrowser1.Document.GetElementById("txtOkulNo");
-                            if (htmlIDgetirmeAl != null)
-                                OgrenciNoEOkul = htmlIDgetirmeAl.GetAttribute("value");
-                            htmlIDgetirmeAl = webBrowser1.Document.GetElementById("txtKisiTCKimlikNo");
-                            if (htmlIDgetirmeAl != null)
-                                RandevuNoEOkul = htmlIDgetirmeAl.GetAttribute("value");
-                            htmlIDgetirmeAl = webBrowser1.Document.GetElementById("txtAdi");
-                            if (htmlIDgetirmeAl != null)
-                                AdiEOkul = htmlIDgetirmeAl.GetAttribute("value");
-                            htmlIDgetirmeAl = webBrowser1.Document.GetElementById("txtSoyadi");
-                            if (htmlIDgetirmeAl != null)
-                                SoyadiEOkul = htmlIDgetirmeAl.GetAttribute("value");
+                            HtmlElement EOkulAlani = webBrowser1.Document.GetElementById("txtOkulNo");
+                            if (EOkulAlani != null)
+                                OgrenciNoEOkul = EOkulAlani.GetAttribute("value");
+                            EOkulAlani = webBrowser1.Document.GetElementById("txtKisiTCKimlikNo");
+                            if (EOkulAlani != null)
+                                TCKimlikNoEOkul = EOkulAlani.GetAttribute("value");
+                            EOkulAlani = webBrowser1.Document.GetElementById("txtAdi");
+                            if (EOkulAlani != null)
+                                AdiEOkul = EOkulAlani.GetAttribute("value");
+                            EOkulAlani = webBrowser1.Document.GetElementById("txtSoyadi");
+                            if (EOkulAlani != null)
+                                SoyadiEOkul = EOkulAlani.GetAttribute("value");
                             HtmlElement DurumDDL = webBrowser1.Document.GetElementById("ddlDurumu");
                             if (DurumDDL != null)
                             {
@@ -1187,12 +1183,12 @@ namespace CyteVex
                                 OzelEk = "YDA";
                             string Alan = "";
                             //Dokunma Yapma !
-                            int openMe = OgrDurumu.IndexOf("(");
-                            int closeMe = OgrDurumu.IndexOf(")");
-                            int anasi = OgrDurumu.IndexOf("ALANI");
-                            if (openMe >= 0 && closeMe >= 0 && anasi >= 0)
+                            int parantezAcIndex = OgrDurumu.IndexOf("(");
+                            int parantezKapaIndex = OgrDurumu.IndexOf(")");
+                            int alaniIndex = OgrDurumu.IndexOf("ALANI");
+                            if (parantezAcIndex >= 0 && parantezKapaIndex >= 0 && alaniIndex >= 0)
                             {
-                                Alan = OgrDurumu.Substring(openMe + 1, closeMe - openMe - 1).Replace("ALANI", "").Trim();
+                                Alan = OgrDurumu.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
                             }
                             int ii = OgrDurumu.IndexOf("-");
                             int i2 = OgrDurumu.IndexOf(".");
@@ -1248,10 +1244,10 @@ namespace CyteVex
                                 DataRow[] bulunanOgrenciSatirlari = dtOgrenciler.Select(FiltreMetin);
                                 // Only the first match is updated. A duplicate school number
                                 // leaves the others unchanged.
-                                if (bulunanOgrenciSatirlari.Count() > 0)
+                                if (bulunanOgrenciSatirlari.Length > 0)
                                 {
                                     DataRow dr = bulunanOgrenciSatirlari[0];
-                                    dr["TCKimlikNo"] = RandevuNoEOkul;
+                                    dr["TCKimlikNo"] = TCKimlikNoEOkul;
                                     dr["Adi"] = AdiEOkul;
                                     dr["Soyadi"] = SoyadiEOkul;
                                     dr["Sinifi"] = OgrDurumu;
@@ -1268,7 +1264,7 @@ namespace CyteVex
                             {
                                 if (NodeElement.OuterHtml.IndexOf("selected") >= 0)
                                 {
-                                    dtOgrenciler.Rows[AktifOgrenciIndex]["Velisi"] = NodeElement.GetAttribute("value").ToString();
+                                    dtOgrenciler.Rows[AktifOgrenciIndex]["Velisi"] = NodeElement.GetAttribute("value");
                                     break;
                                 }
                             }
@@ -1308,16 +1304,16 @@ namespace CyteVex
                         // The counter shows the students left, so the display counts down.
                         int sayi = dtOgrenciler.Rows.Count - AktifOgrenciIndex;
                         label3.Text = sayi.ToString() + ". " + dtOgrenciler.Rows[AktifOgrenciIndex]["Adi"] + " " + dtOgrenciler.Rows[AktifOgrenciIndex]["Soyadi"] + " - Baba Bilgileri Aktarılıyor...";
-                        // timer6 does the father fields when timer5AktarimNo is 1 and the mother
+                        // timer6 does the father fields when EbeveynAktarimNo is 1 and the mother
                         // fields when it is 2.
-                        timer5AktarimNo = 1;
+                        EbeveynAktarimNo = 1;
                         timer6.Enabled = true;
                     }
                     else if (AdimNo == 7)
                     {
                         int sayi = dtOgrenciler.Rows.Count - AktifOgrenciIndex;
                         label3.Text = sayi.ToString() + ". " + dtOgrenciler.Rows[AktifOgrenciIndex]["Adi"] + " " + dtOgrenciler.Rows[AktifOgrenciIndex]["Soyadi"] + " - Anne Bilgileri Aktarılıyor...";
-                        timer5AktarimNo = 2;
+                        EbeveynAktarimNo = 2;
                         timer6.Enabled = true;
                     }
                     else if (AdimNo == 8998)
@@ -1480,10 +1476,9 @@ namespace CyteVex
                                             break;
                                         }
                                     }
-                                    HtmlElement DDLSinif3 = webBrowser1.Document.GetElementById("cmbSinifi");
-                                    if (DDLSinif3 == null)
-                                        DDLSinif3 = webBrowser1.Document.GetElementById("cmbSinif");
-                                    DDLSinif2 = DDLSinif3;
+                                    DDLSinif2 = webBrowser1.Document.GetElementById("cmbSinifi");
+                                    if (DDLSinif2 == null)
+                                        DDLSinif2 = webBrowser1.Document.GetElementById("cmbSinif");
                                 }
                                 if (DDLSinif2 != null)
                                 {
@@ -1502,10 +1497,9 @@ namespace CyteVex
                                             break;
                                         }
                                     }
-                                    HtmlElement DDLSube2 = webBrowser1.Document.GetElementById("cmbSube");
-                                    if (DDLSube2 == null)
-                                        DDLSube2 = webBrowser1.Document.GetElementById("cmbSubeler");
-                                    DDLSube = DDLSube2;
+                                    DDLSube = webBrowser1.Document.GetElementById("cmbSube");
+                                    if (DDLSube == null)
+                                        DDLSube = webBrowser1.Document.GetElementById("cmbSubeler");
                                 }
                                 if (DDLSube != null)
                                 {
@@ -1646,11 +1640,11 @@ namespace CyteVex
                                 // The last space splits the full name, so the final word is the
                                 // surname. For example, "Ali Can Yılmaz" gives "Ali Can" and
                                 // "Yılmaz".
-                                int ArabanindotuIndex = AdiStr.LastIndexOf(" ");
-                                if (ArabanindotuIndex >= 0)
+                                int SonBoslukIndex = AdiStr.LastIndexOf(" ");
+                                if (SonBoslukIndex >= 0)
                                 {
-                                    Ad = AdiStr.Substring(0, ArabanindotuIndex);
-                                    Soyad = AdiStr.Substring(ArabanindotuIndex + 1);
+                                    Ad = AdiStr.Substring(0, SonBoslukIndex);
+                                    Soyad = AdiStr.Substring(SonBoslukIndex + 1);
                                 }
                                 else Ad = AdiStr;
 
@@ -1661,13 +1655,13 @@ namespace CyteVex
                                     int i2 = SinifiStr.IndexOf(".");
                                     int i3 = SinifiStr.IndexOf("/");
                                     int ii2 = SinifiStr.IndexOf("Şubesi");
-                                    int openMe = SinifiStr.IndexOf("(");
-                                    int closeMe = SinifiStr.IndexOf(")");
-                                    int anasi = SinifiStr.IndexOf("ALANI");
+                                    int parantezAcIndex = SinifiStr.IndexOf("(");
+                                    int parantezKapaIndex = SinifiStr.IndexOf(")");
+                                    int alaniIndex = SinifiStr.IndexOf("ALANI");
                                     int anaOkulOlabilirmi = SinifiStr.ToUpper().IndexOf("YAŞ");
-                                    if (openMe >= 0 && closeMe >= 0 && anasi >= 0)
+                                    if (parantezAcIndex >= 0 && parantezKapaIndex >= 0 && alaniIndex >= 0)
                                     {
-                                        Alan = SinifiStr.Substring(openMe + 1, closeMe - openMe - 1).Replace("ALANI", "").Trim();
+                                        Alan = SinifiStr.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
                                     }
                                     if (i >= 0 && i2 >= 0 && i3 >= 0 && ii2 >= 0 && i < ii2)
                                     {
@@ -1786,7 +1780,7 @@ namespace CyteVex
                                     }
                                     // Every absent student is uploaded one by one, keyed by
                                     // KodStr. The absence date goes as dd/MM/yyyy.
-                                    string DevamsizlikGonder = ws_ekys_s.EOkulOgrenciBilgiEkleDvm(
+                                    ws_ekys_s.EOkulOgrenciBilgiEkleDvm(
                                       1
                                     , KurumMebKodu.ToString()
                                     , "YOUR_SERVICE_KEY"
@@ -1818,11 +1812,11 @@ namespace CyteVex
                                 AktarilanSinifSayisi++;
                                 // A class summary is uploaded only when the class had at least one
                                 // absentee.
-                                string attributes = ws_ekys_s.EOkulKurumBilgiEkleDvm(1, KurumMebKodu.ToString(), "YOUR_SERVICE_KEY", "0", dr["KullaniciKodu"].ToString().Trim(), "");
+                                ws_ekys_s.EOkulKurumBilgiEkleDvm(1, KurumMebKodu.ToString(), "YOUR_SERVICE_KEY", "0", dr["KullaniciKodu"].ToString().Trim(), "");
                                 textBox1.Text += SinifAdi + " sınıfı, " + sayi.ToString() + " öğrenci devamsızlık bilgisi aktarıldı. (" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + ")\r\n";
                                 if (dr["OzelKod"].ToString().Trim() == "DYOKLAMA" && chkYFOtomatikSms.Checked)
                                 {
-                                    attributes = ws_ekys_s.EOkulDvmYf(
+                                    ws_ekys_s.EOkulDvmYf(
                                     1
                                     , KurumMebKodu.ToString()
                                     , "YOUR_SERVICE_KEY"
@@ -1836,9 +1830,8 @@ namespace CyteVex
                         // starts after the current class.
                         if (AktifDvmSinifIndex < checkedListBox3.Items.Count)
                         {
-                            int indexP = AktifDvmSinifIndex;
                             bool SinifSecildi = false;
-                            for (int i = indexP + 1; i < checkedListBox3.Items.Count; i++)
+                            for (int i = AktifDvmSinifIndex + 1; i < checkedListBox3.Items.Count; i++)
                             {
                                 AktifDvmSinifIndex++;
                                 if (checkedListBox3.GetItemChecked(i))
@@ -1869,7 +1862,7 @@ namespace CyteVex
                                     if (element2.TagName.ToUpper() == "INPUT" && element2.GetAttribute("onclick") != "" && element2.OuterHtml.IndexOf("Listele") >= 0)
                                     {
                                         // The script only runs if the page shows a Listele button.
-                                        object sonuc = webBrowser1.Document.InvokeScript("DevListele");
+                                        webBrowser1.Document.InvokeScript("DevListele");
                                         break;
                                     }
                                 }
