@@ -183,14 +183,14 @@ namespace CyteVex
             // status filters and starts the listing.
             if (id == "ddlSinif" || id == "ddlSinifi" || id == "cmbSinif" || id == "cmbSinifi")
             {
-                System.Windows.Forms.HtmlElement OgrenciSinif = webBrowser1.Document.GetElementById("ddlSube");
+                System.Windows.Forms.HtmlElement OgrenciSube = webBrowser1.Document.GetElementById("ddlSube");
                 // The branch combo may not be loaded yet, so timer3 is enabled to handle it.
-                if (OgrenciSinif == null)
+                if (OgrenciSube == null)
                 {
                     timer3.Enabled = true;
                 }
                 // A count above 1 means there are real options besides the leading placeholder.
-                if (OgrenciSinif != null && OgrenciSinif.Children.Count > 1)
+                if (OgrenciSube != null && OgrenciSube.Children.Count > 1)
                 {
                     for (int i = 0; i < checkedListBox2.Items.Count; i++)
                     {
@@ -202,7 +202,7 @@ namespace CyteVex
                             // Option 0 is a placeholder, so checked item i maps to option i + 1.
                             // The combo must therefore have at least one more option than the list
                             // has items.
-                            SetComboItem(OgrenciSinif.Id, OgrenciSinif.Children[i + 1].GetAttribute("value"));
+                            SetComboItem(OgrenciSube.Id, OgrenciSube.Children[i + 1].GetAttribute("value"));
                             break;
                         }
                     }
@@ -310,15 +310,15 @@ namespace CyteVex
             // The value is -1 so that the first increment in ToplamDevamsizlikCek reaches 0.
             AktifBrowserIndex = -1;
             AlrelixPaketMesajlar = "";
-            string OkulSinifSube;
-            OkulSinifSube = "OGRMenu1_ddlOkulAltTur";
+            string altTur;
+            altTur = "OGRMenu1_ddlOkulAltTur";
             if (AktarimTuru == 2)
             {
-                OkulSinifSube = "OKLMenu1_ddlOkulAltTur";
+                altTur = "OKLMenu1_ddlOkulAltTur";
             }
             if (AktarimTuru == 3)
             {
-                OkulSinifSube = "OKLMenu1_ddlOkulAltTur";
+                altTur = "OKLMenu1_ddlOkulAltTur";
             }
             if (AktarimTuru == 1)
             {
@@ -352,11 +352,11 @@ namespace CyteVex
                     OgrenciSinif = webBrowser1.Document.GetElementById("cmbSinifi");
                     if (OgrenciSinif == null) OgrenciSinif = webBrowser1.Document.GetElementById("cmbSinif");
                 }
-                System.Windows.Forms.HtmlElement okulSinifSubeSecim = webBrowser1.Document.GetElementById(OkulSinifSube);
+                System.Windows.Forms.HtmlElement okulAltTurSecim = webBrowser1.Document.GetElementById(altTur);
                 // If the menu-based subtype id is absent, the "Yeni" variant is tried instead.
-                if (okulSinifSubeSecim == null)
+                if (okulAltTurSecim == null)
                 {
-                    okulSinifSubeSecim = webBrowser1.Document.GetElementById("OGRMenu1_ddlOkulAltTurYeni");
+                    okulAltTurSecim = webBrowser1.Document.GetElementById("OGRMenu1_ddlOkulAltTurYeni");
                 }
                 if (OgrenciSinif != null && OgrenciSinif.Children.Count > 1)
                 {
@@ -365,11 +365,11 @@ namespace CyteVex
                         AktifSinifIndex++;
                         if (checkedListBox1.GetItemChecked(i))
                         {
-                            if (okulSinifSubeSecim != null)
+                            if (okulAltTurSecim != null)
                             {
                                 // With one option or fewer there is nothing to choose for subtype,
                                 // so the flow goes straight to class selection.
-                                if (okulSinifSubeSecim.Children.Count <= 1)
+                                if (okulAltTurSecim.Children.Count <= 1)
                                 {
                                     AdimNo = 3;
                                     // The index is reset to 1 and then incremented once per
@@ -402,7 +402,7 @@ namespace CyteVex
                                     AdimNo = 300;
                                     // The subtype option is taken from comboBox1's index directly,
                                     // with no placeholder offset.
-                                    SetComboItem(okulSinifSubeSecim.Id, okulSinifSubeSecim.Children[comboBox1.SelectedIndex].GetAttribute("value"));
+                                    SetComboItem(okulAltTurSecim.Id, okulAltTurSecim.Children[comboBox1.SelectedIndex].GetAttribute("value"));
                                     System.Windows.Forms.HtmlElement btnMenuKapat = webBrowser1.Document.GetElementById("mobile-collapse");
                                     if (btnMenuKapat != null) btnMenuKapat.InvokeMember("click");
                                 }

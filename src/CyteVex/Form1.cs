@@ -761,28 +761,28 @@ namespace CyteVex
                                 string OzelEk = "";
                                 // This takes the class text from column 5, which is free text, and
                                 // shortens it to a compact code such as "9A".
-                                string OgrDurumu = element.Children[5].InnerText.Trim();
+                                string OgrSinifi = element.Children[5].InnerText.Trim();
                                 // The special-education and foreign-language markers are kept as a
                                 // suffix. If several match, the last check wins.
-                                if (OgrDurumu.IndexOf("Hafif Zihinsel") >= 0)
+                                if (OgrSinifi.IndexOf("Hafif Zihinsel") >= 0)
                                     OzelEk = "HFZ";
-                                if (OgrDurumu.IndexOf("Orta-Ağır Zihinsel") >= 0)
+                                if (OgrSinifi.IndexOf("Orta-Ağır Zihinsel") >= 0)
                                     OzelEk = "OAZ";
-                                if (OgrDurumu.IndexOf("Yabancı Dil") >= 0)
+                                if (OgrSinifi.IndexOf("Yabancı Dil") >= 0)
                                     OzelEk = "YDA";
                                 string Alan = "";
                                 //Dokunma Yapma !
-                                int parantezAcIndex = OgrDurumu.IndexOf("(");
-                                int parantezKapaIndex = OgrDurumu.IndexOf(")");
-                                int alaniIndex = OgrDurumu.IndexOf("ALANI");
+                                int parantezAcIndex = OgrSinifi.IndexOf("(");
+                                int parantezKapaIndex = OgrSinifi.IndexOf(")");
+                                int alaniIndex = OgrSinifi.IndexOf("ALANI");
                                 if (parantezAcIndex >= 0 && parantezKapaIndex >= 0 && alaniIndex >= 0)
                                 {
-                                    Alan = OgrDurumu.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
+                                    Alan = OgrSinifi.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
                                 }
-                                int ii = OgrDurumu.IndexOf("-");
-                                int i2 = OgrDurumu.IndexOf(".");
-                                int i3 = OgrDurumu.IndexOf("/");
-                                int ii2 = OgrDurumu.IndexOf("Şubesi");
+                                int ii = OgrSinifi.IndexOf("-");
+                                int i2 = OgrSinifi.IndexOf(".");
+                                int i3 = OgrSinifi.IndexOf("/");
+                                int ii2 = OgrSinifi.IndexOf("Şubesi");
                                 // A "-" before "Şubesi" means a "level - program . x / section
                                 // Şubesi" layout. Outside primary, the level text, the part
                                 // between "-" and ".", and the section are joined.
@@ -793,11 +793,11 @@ namespace CyteVex
                                     // negative and Substring throws.
                                     if (Ilkogretim == false)
                                     {
-                                        OgrDurumu = OgrDurumu.Substring(0, ii).Trim() + OgrDurumu.Substring(ii + 1, i2 - ii - 1).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                        OgrSinifi = OgrSinifi.Substring(0, ii).Trim() + OgrSinifi.Substring(ii + 1, i2 - ii - 1).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                     }
                                     else
                                     {
-                                        OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                        OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                     }
 
                                 }
@@ -805,11 +805,11 @@ namespace CyteVex
                                 {
                                     if (Ilkogretim == false)
                                     {
-                                        OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                        OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                     }
                                     else
                                     {
-                                        OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                        OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                     }
                                 }
                                 // When the school has several sub-types, initials of up to the
@@ -823,37 +823,37 @@ namespace CyteVex
                                     // exists. IndexOf would otherwise start from index 0.
                                     int boslukIndex2 = boslukIndex >= 0 ? AltTurAdi.IndexOf(" ", boslukIndex + 1) : -1;
                                     if (boslukIndex2 >= 0)
-                                        OgrDurumu = AltTurAdi.Substring(boslukIndex2 + 1, 1) + OgrDurumu;
+                                        OgrSinifi = AltTurAdi.Substring(boslukIndex2 + 1, 1) + OgrSinifi;
                                     if (boslukIndex >= 0)
-                                        OgrDurumu = AltTurAdi.Substring(boslukIndex + 1, 1) + OgrDurumu;
+                                        OgrSinifi = AltTurAdi.Substring(boslukIndex + 1, 1) + OgrSinifi;
                                     // This prefix is added last, so the word initials read in
                                     // order, first word first.
-                                    OgrDurumu = AltTurAdi.Substring(0, 1) + OgrDurumu;
+                                    OgrSinifi = AltTurAdi.Substring(0, 1) + OgrSinifi;
                                 }
-                                int anasinifi = OgrDurumu.IndexOf("Anasınıfı");
+                                int anasinifi = OgrSinifi.IndexOf("Anasınıfı");
                                 // Kindergarten classes become "AS_" plus the section. The i3 and
                                 // ii2 indexes refer to the original text, not to the shortened
                                 // one.
                                 if (anasinifi >= 0 && i3 >= 0 && ii2 >= 0)
                                 {
-                                    OgrDurumu = "AS_" + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                    OgrSinifi = "AS_" + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                 }
                                 if (Alan != "")
-                                    OgrDurumu += (Alan.Length > 2 ? Alan.Substring(0, 2) : Alan);
+                                    OgrSinifi += (Alan.Length > 2 ? Alan.Substring(0, 2) : Alan);
                                 // The code is cut to 50 characters before the special suffix is
                                 // added. So the final length can reach 53.
-                                if (OgrDurumu.Length > 50)
-                                    OgrDurumu = OgrDurumu.Substring(0, 50);
-                                OgrDurumu += OzelEk;
-                                SinifAdi = OgrDurumu;
-                                int anaOkulOlabilirmi = OgrDurumu.ToUpper().IndexOf("YAŞ");
+                                if (OgrSinifi.Length > 50)
+                                    OgrSinifi = OgrSinifi.Substring(0, 50);
+                                OgrSinifi += OzelEk;
+                                SinifAdi = OgrSinifi;
+                                int anaOkulOlabilirmi = OgrSinifi.ToUpper().IndexOf("YAŞ");
                                 // For age-based classes, the 5 characters starting 2 before "YAŞ"
                                 // are kept. They are joined to 2 characters before the old
                                 // "Şubesi" position. This throws when "YAŞ" is within the first 2
                                 // characters or the indexes exceed the new length.
                                 if (anaOkulOlabilirmi >= 0 && ii2 >= 0)
                                 {
-                                    OgrDurumu = OgrDurumu.Substring(anaOkulOlabilirmi - 2, 5).Trim() + OgrDurumu.Substring(ii2 - 2, 2).Trim();
+                                    OgrSinifi = OgrSinifi.Substring(anaOkulOlabilirmi - 2, 5).Trim() + OgrSinifi.Substring(ii2 - 2, 2).Trim();
                                 }
                                 // The check lists are indexed with the same >= 2 guard as above.
                                 if (AktifSinifIndex >= 2 && AktifSubeIndex >= 2)
@@ -865,7 +865,7 @@ namespace CyteVex
                                 dr["Adi"] = element.Children[2].InnerText;
                                 dr["Soyadi"] = element.Children[3].InnerText;
                                 dr["OkulNo"] = element.Children[4].InnerText;
-                                dr["Sinifi"] = OgrDurumu;
+                                dr["Sinifi"] = OgrSinifi;
                                 dr["Durumu"] = element.Children[6].InnerText;
                                 dtOgrenciler.Rows.Add(dr);
                                 OgrCount--;
@@ -1158,7 +1158,7 @@ namespace CyteVex
                                 }
                             }
                             HtmlElement ddlSinifiSube = webBrowser1.Document.GetElementById("Us_SinifSubeTurAlanDal1_ddlSinifSube");
-                            string NumaralarEOkul = "";
+                            string SinifSubeEOkul = "";
                             if (ddlSinifiSube != null)
                             {
                                 foreach (HtmlElement NodeElement in ddlSinifiSube.Children)
@@ -1167,70 +1167,70 @@ namespace CyteVex
                                     {
                                         if (NodeElement != null && NodeElement.InnerText != null)
                                         {
-                                            NumaralarEOkul = NodeElement.InnerText.Trim();
+                                            SinifSubeEOkul = NodeElement.InnerText.Trim();
                                             break;
                                         }
                                     }
                                 }
                             }
                             string OzelEk = "";
-                            string OgrDurumu = NumaralarEOkul;
-                            if (OgrDurumu.IndexOf("Hafif Zihinsel") >= 0)
+                            string OgrSinifi = SinifSubeEOkul;
+                            if (OgrSinifi.IndexOf("Hafif Zihinsel") >= 0)
                                 OzelEk = "HFZ";
-                            if (OgrDurumu.IndexOf("Orta-Ağır Zihinsel") >= 0)
+                            if (OgrSinifi.IndexOf("Orta-Ağır Zihinsel") >= 0)
                                 OzelEk = "OAZ";
-                            if (OgrDurumu.IndexOf("Yabancı Dil") >= 0)
+                            if (OgrSinifi.IndexOf("Yabancı Dil") >= 0)
                                 OzelEk = "YDA";
                             string Alan = "";
                             //Dokunma Yapma !
-                            int parantezAcIndex = OgrDurumu.IndexOf("(");
-                            int parantezKapaIndex = OgrDurumu.IndexOf(")");
-                            int alaniIndex = OgrDurumu.IndexOf("ALANI");
+                            int parantezAcIndex = OgrSinifi.IndexOf("(");
+                            int parantezKapaIndex = OgrSinifi.IndexOf(")");
+                            int alaniIndex = OgrSinifi.IndexOf("ALANI");
                             if (parantezAcIndex >= 0 && parantezKapaIndex >= 0 && alaniIndex >= 0)
                             {
-                                Alan = OgrDurumu.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
+                                Alan = OgrSinifi.Substring(parantezAcIndex + 1, parantezKapaIndex - parantezAcIndex - 1).Replace("ALANI", "").Trim();
                             }
-                            int ii = OgrDurumu.IndexOf("-");
-                            int i2 = OgrDurumu.IndexOf(".");
-                            int i3 = OgrDurumu.IndexOf("/");
-                            int ii2 = OgrDurumu.IndexOf("Şubesi");
+                            int ii = OgrSinifi.IndexOf("-");
+                            int i2 = OgrSinifi.IndexOf(".");
+                            int i3 = OgrSinifi.IndexOf("/");
+                            int ii2 = OgrSinifi.IndexOf("Şubesi");
                             if (ii >= 0 && i2 >= 0 && i3 >= 0 && ii2 >= 0 && ii < ii2)
                             {
                                 if (Ilkogretim == false)
                                 {
-                                    OgrDurumu = OgrDurumu.Substring(0, ii).Trim() + OgrDurumu.Substring(ii + 1, i2 - ii - 1).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                    OgrSinifi = OgrSinifi.Substring(0, ii).Trim() + OgrSinifi.Substring(ii + 1, i2 - ii - 1).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                 }
                                 else
                                 {
-                                    OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                    OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                 }
                             }
                             else if (i2 >= 0 && i3 >= 0 && ii2 >= 0)
                             {
                                 if (Ilkogretim == false)
                                 {
-                                    OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                    OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                 }
                                 else
                                 {
-                                    OgrDurumu = OgrDurumu.Substring(0, i2).Trim() + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                    OgrSinifi = OgrSinifi.Substring(0, i2).Trim() + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                                 }
                             }
-                            int anasinifi = OgrDurumu.IndexOf("Anasınıfı");
+                            int anasinifi = OgrSinifi.IndexOf("Anasınıfı");
                             if (anasinifi >= 0 && i3 >= 0 && ii2 >= 0)
                             {
-                                OgrDurumu = "AS_" + OgrDurumu.Substring(i3 + 1, ii2 - i3 - 1).Trim();
+                                OgrSinifi = "AS_" + OgrSinifi.Substring(i3 + 1, ii2 - i3 - 1).Trim();
                             }
                             if (Alan != "")
-                                OgrDurumu += (Alan.Length > 2 ? Alan.Substring(0, 2) : Alan);
+                                OgrSinifi += (Alan.Length > 2 ? Alan.Substring(0, 2) : Alan);
 
-                            if (OgrDurumu.Length > 50)
-                                OgrDurumu = OgrDurumu.Substring(0, 50);
-                            OgrDurumu += OzelEk;
-                            int anaOkulOlabilirmi = OgrDurumu.ToUpper().IndexOf("YAŞ");
+                            if (OgrSinifi.Length > 50)
+                                OgrSinifi = OgrSinifi.Substring(0, 50);
+                            OgrSinifi += OzelEk;
+                            int anaOkulOlabilirmi = OgrSinifi.ToUpper().IndexOf("YAŞ");
                             if (anaOkulOlabilirmi >= 0 && ii2 >= 0)
                             {
-                                OgrDurumu = OgrDurumu.Substring(anaOkulOlabilirmi - 2, 5).Trim() + OgrDurumu.Substring(ii2 - 2, 2).Trim();
+                                OgrSinifi = OgrSinifi.Substring(anaOkulOlabilirmi - 2, 5).Trim() + OgrSinifi.Substring(ii2 - 2, 2).Trim();
                             }
                             string AlanEOkul = "";
                             HtmlElement txtAlanEOkul = webBrowser1.Document.GetElementById("Us_SinifSubeTurAlanDal1_tblAlanAdi");
@@ -1250,7 +1250,7 @@ namespace CyteVex
                                     dr["TCKimlikNo"] = TCKimlikNoEOkul;
                                     dr["Adi"] = AdiEOkul;
                                     dr["Soyadi"] = SoyadiEOkul;
-                                    dr["Sinifi"] = OgrDurumu;
+                                    dr["Sinifi"] = OgrSinifi;
                                     dr["Durumu"] = BilgilerDurumu;
                                 }
                             }
